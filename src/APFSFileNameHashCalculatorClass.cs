@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using Crc32C;
+using Force.Crc32;
 
 namespace APFSFileNameHashCalculator
 {
@@ -13,8 +13,7 @@ namespace APFSFileNameHashCalculator
             {
                 if (fold_text)
                 {
-                    // ToLower uses the current culture, so folding can vary by machine locale.
-                    text = text.ToLower();
+                    text = text.ToLowerInvariant();
                 }
                 var raw_text = Encoding.UTF32.GetBytes(text);
                 hash = Crc32CAlgorithm.Compute(raw_text);          
