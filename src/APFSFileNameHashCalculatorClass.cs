@@ -15,6 +15,7 @@ namespace APFSFileNameHashCalculator
                 {
                     text = text.ToLowerInvariant();
                 }
+                text = text.Normalize(NormalizationForm.FormD);
                 var raw_text = Encoding.UTF32.GetBytes(text);
                 hash = Crc32CAlgorithm.Compute(raw_text);          
                 // The mask keeps the low 22 bits after inverting, so the result is always below

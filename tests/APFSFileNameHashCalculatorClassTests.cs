@@ -13,8 +13,8 @@ public class APFSFileNameHashCalculatorClassTests
         String error_message = null;
         Assert.True(CalculateHash("INFO.TXT", ref hash, ref error_message));
         Assert.Equal(0x1276D3u, hash);
-        Assert.True(CalculateHash("INFO.TXT", ref hash, ref error_message, false));
-        Assert.Equal(0x118385u, hash);
+        Assert.True(CalculateHash("\u00C9", ref hash, ref error_message, false));
+        Assert.Equal(0x1D13C6u, hash);
     }
 
     [Fact]
